@@ -1,3 +1,4 @@
+using System;
 using ACDB;
 using Galtarix.GALNEREL.Backend;
 using Xunit;
@@ -35,6 +36,17 @@ namespace Galtarix.GALNEREL.Module.Capture.Tests
                 Assert.Equal(dbState, CaptureState.ConvertBack(batchState));
                 Assert.Equal((int)dbState, CaptureState.ConvertBackToInt(batchState));
             }
+        }
+
+        [Fact]
+        public void UndefinedStatesAreRefusedWithTheUnknownStatusMessage()
+        {
+            Assert.Equal("Unknown batch status: 99",
+                Assert.Throws<ApplicationException>(() => CaptureState.Convert((KfxDbState)99)).Message);
+            Assert.Equal("Unknown batch status: 42",
+                Assert.Throws<ApplicationException>(() => CaptureState.ConvertBack((BatchState)42)).Message);
+            Assert.Equal("Unknown batch status: 43",
+                Assert.Throws<ApplicationException>(() => CaptureState.ConvertBackToInt((BatchState)43)).Message);
         }
     }
 }
