@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using ACDB;
 using Galtarix.GALNEREL.Module.Capture.Properties;
 using Galtarix.GALNEREL.Backend;
